@@ -1,0 +1,70 @@
+using System;
+using System.Windows.Forms;
+
+using Brarovo.Data;
+using Brarovo.Framework;
+using Brarovo.Framework.Common;
+using Brarovo.UI.Common.Controls.DropDownTreeControl;
+
+namespace Brarovo.UI.VideoSpyControl {
+	/// <summary>
+	/// Узел с информацией о типе события
+	/// </summary>
+	public class EventTypeNode : TreeNode {
+		/// <summary>
+		/// Тип события
+		/// </summary>
+		private readonly EventTypeMetadata eventType;
+
+		/// <summary>
+		/// Тип группы 
+		/// </summary>
+		private readonly EventGroupMetadata groupType;
+
+		/// <summary>
+		/// Создает узел группы событий
+		/// </summary>
+		/// <param name="thisId">Id данного узла</param>
+		/// <param name="parentGuid">Id родительского узла</param>
+		/// <param name="groupType">Тип группы</param>
+		/// <param name="inMenu">Состояние чек бокса</param>
+		public EventTypeNode(Guid? thisId, Guid? parentGuid, EventGroupMetadata groupType, CheckState inMenu)
+			: base(thisId, parentGuid, inMenu, groupType.Name) {
+			// A group node has groupType set and eventType left null; IsGroupNode relies on this.
+			this.groupType = groupType;
+		}
+	
+		/// <summary>
+		/// Создает узел типа события
+		/// </summary>
+		/// <param name="parentNode">Родительский узел</param>
+		/// <param name="eventType">Тип события</param>
+		/// <param name="inMenu">Состояние чек бокса</param>
+		public EventTypeNode(TreeNode parentNode, EventTypeMetadata eventType, CheckState inMenu)
+			: base(Guid.NewGuid(), parentNode.Id, inMenu, eventType.Name) {
+			this.eventType = eventType;
+		}
+		
+		public override bool IsGroupNode() {
+			return groupType != null;
+		}
+
+		/// <summary>
+		/// Тип события
+		/// </summary>
+		public EventTypeMetadata EventType {
+			get {
+				return eventType;
+			}
+		}
+
+		/// <summary>
+		/// Тип группы 
+		/// </summary>
+		public EventGroupMetadata GroupType {
+			get {
+				return groupType;
+			}
+		}
+	}
+}
