@@ -5,6 +5,7 @@ using Brarovo.Data;
 using Brarovo.Framework;
 using Brarovo.Framework.Common;
 using Brarovo.UI.Common.Controls.DropDownTreeControl;
+using TreeNode = Brarovo.UI.Common.Controls.DropDownTreeControl.TreeNode;
 
 namespace Brarovo.UI.VideoSpyControl {
 	/// <summary>
