@@ -92,9 +92,7 @@ namespace DevExpress.XtraEditors {
 			if (this.MaxLength > 0) {
 				this.owner.MaxLength = this.MaxLength;
 			}
-			if (this.Appearance.Options.UseBackColor) {
-				this.owner.BackColor = this.Appearance.BackColor;
-			}
+			this.owner.ApplyAppearance();
 		}
 	}
 
@@ -109,6 +107,19 @@ namespace DevExpress.XtraEditors {
 
 		public TextEditProperties Properties { get; private set; }
 		public bool EnterMoveNextControl { get; set; }
+
+		/// <summary>
+		/// The appearance's back color shows while the edit is enabled; a disabled edit looks disabled.
+		/// </summary>
+		internal void ApplyAppearance() {
+			var appearance = this.Properties.Appearance;
+			this.BackColor = appearance.Options.UseBackColor && this.Enabled ? appearance.BackColor : Color.Empty;
+		}
+
+		protected override void OnEnabledChanged(EventArgs e) {
+			this.ApplyAppearance();
+			base.OnEnabledChanged(e);
+		}
 
 		protected override void OnKeyDown(KeyEventArgs e) {
 			if (this.EnterMoveNextControl && e.KeyCode == Keys.Enter) {
