@@ -5,7 +5,7 @@ namespace Brarovo.Framework {
 	/// An object of the back office's data, known by its id.
 	/// </summary>
 	public class Entity {
-		public Guid Id { get; set; } = Guid.NewGuid();
+		public Guid Id { get; protected set; } = Guid.NewGuid();
 		public bool Deleted { get; set; }
 	}
 }

@@ -15,7 +15,7 @@ namespace Brarovo.UI.Common.Controls.DropDownTreeControl {
 
 		public Guid? Id { get; private set; }
 		public Guid? ParentId { get; private set; }
-		public CheckState CheckState { get; set; }
+		public CheckState CheckState { get; private set; }
 		public string Text { get; private set; }
 
 		public virtual bool IsGroupNode() {

@@ -27,12 +27,12 @@ namespace DevExpress.XtraEditors.Controls {
 		HideTextEditor
 	}
 
+	/// <summary>
+	/// A button of an editor; the combo box draws its drop-down button itself.
+	/// </summary>
 	public class EditorButton {
 		public EditorButton(ButtonPredefines kind) {
-			this.Kind = kind;
 		}
-
-		public ButtonPredefines Kind { get; private set; }
 	}
 }
 
