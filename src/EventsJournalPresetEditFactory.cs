@@ -15,12 +15,13 @@ namespace Brarovo.UI.VideoSpyControl {
 		/// yields null and nothing is created.
 		/// </summary>
 		public EventsJournalPreset MakeNewEntity(string name) {
-			var editor = new PresetEditor(this.page);
-			editor.LoadData(name);
-			if (editor.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
-				return EntityManager.INSTANCE.Get<EventsJournalPreset>(editor.Preset.Id);
-			} else {
-				return null;
+			using (var editor = new PresetEditor(this.page)) {
+				editor.LoadData(name);
+				if (editor.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
+					return EntityManager.INSTANCE.Get<EventsJournalPreset>(editor.Preset.Id);
+				} else {
+					return null;
+				}
 			}
 		}
 
@@ -29,9 +30,10 @@ namespace Brarovo.UI.VideoSpyControl {
 		/// succeeds.
 		/// </summary>
 		public void ShowEntityEditor(EventsJournalPreset entity) {
-			var editor = new PresetEditor(this.page);
-			editor.LoadData(entity);
-			editor.ShowDialog();
+			using (var editor = new PresetEditor(this.page)) {
+				editor.LoadData(entity);
+				editor.ShowDialog();
+			}
 		}
 	}
 }

@@ -111,21 +111,31 @@ namespace Brarovo.UI.VideoSpyControl {
 				return false;
 			}
 
-			// A new preset is created only once validation of the default flag has passed.
+			// The name is checked before it is assigned, so a rejected blank name leaves the preset
+			// object as it was.
+			if (String.IsNullOrEmpty(textBoxName.Text.Trim())) {
+				GuiUtil.ShowInfoMessage(this, Properties.Resources.PresetEditorEmptyName);
+				textBoxName.Focus();
+				return false;
+			}
+
+			// The minutes field is enabled only for an offset period, and then it must hold a whole
+			// number.
+			int minutes;
+			if (checkBoxDate.Checked && textTime.Enabled && !Int32.TryParse(textTime.Text, out minutes)) {
+				GuiUtil.ShowInfoMessage(this, textTime.Properties.ErrorMessage);
+				textTime.Focus();
+				return false;
+			}
+
+			// A new preset is created only once validation of the default flag, the name and the
+			// minutes has passed.
 			if (preset == null) {
 				preset = new EventsJournalPreset(Guid.NewGuid(), new LocalizableValue(textBoxName.Text), checkBoxDefault.Checked);
 			}
 
 			preset.Name = new LocalizableValue(textBoxName.Text);
 			preset.System = checkBoxDefault.Checked;
-
-			// The name is checked after it is assigned, so a rejected blank name is still kept on
-			// the preset object.
-			if (String.IsNullOrEmpty(preset.NameLocal.Trim())) {
-				GuiUtil.ShowInfoMessage(this, Properties.Resources.PresetEditorEmptyName);
-				textBoxName.Focus();
-				return false;
-			}
 
 			return true;
 		}
@@ -156,8 +166,7 @@ namespace Brarovo.UI.VideoSpyControl {
 				if (timeFilterWrapper != null) {
 					preset.PeriodFilter = timeFilterWrapper.Filter;
 
-					// Convert.ToInt32 throws on empty or non-numeric text; the textTime mask
-					// limits input to non-negative integers.
+					// CheckPreset has made sure that textTime holds a whole number.
 					if (preset.PeriodFilter.Offest) {
 						preset.PeriodFilterOffset = Convert.ToInt32(textTime.Text);
 					}

@@ -169,6 +169,11 @@ namespace Tests {
 				Assert.True(editor.Visible);
 				Assert.Equal(DialogResult.None, editor.DialogResult);
 			});
+			Drive(() => new EventsJournalPresetEditFactory(this.page).MakeNewEntity("Night"), editor => {
+				Get<CheckBox>(editor, "checkBoxDate").Checked = true;
+				SelectPeriod(editor, EventsJournalPresetTimeFilter.OFFSET_MINUTES);
+				Assert.Equal("Enter a whole number of minutes.", ClickOkForMessage(editor));
+			});
 			Assert.Equal(count, EntityManager.INSTANCE.GetAllNotDeleted<EventsJournalPreset>().Count);
 
 			var preset = Store(true);
