@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Brarovo.Common.Extensions;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
 using Brarovo.UI.Common;
@@ -87,7 +86,7 @@ namespace Brarovo.UI.VideoSpyControl {
 				// the designer left it.
 				if (preset.PeriodFilter.Offest) {
 					textTime.Enabled = true;
-					textTime.Text = preset.PeriodFilterOffset.GetValueOrFakeDefault().ToString();
+					textTime.Text = preset.PeriodFilterOffset.GetValueOrDefault().ToString();
 				}
 			}
 		}
