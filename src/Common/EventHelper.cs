@@ -13,12 +13,12 @@ namespace Brarovo.UI.VideoSpyControl.Common {
 		private static readonly String UnknownEventText = Properties.Resources.EventHelperUnknownEvent;
 		private static readonly Dictionary<string, EventTypeMetadata> EventTypesMap = new Dictionary<string, EventTypeMetadata>();
 
-		private readonly UserEvent uaEvent;
+		private readonly UserEvent userEvent;
 		private readonly Dictionary<string, object> fieldValues = new Dictionary<string, object>();
 		private List<Data.Camera> boundedCameras;
 
-		public EventHelper(UserEvent uaEvent) {
-			this.uaEvent = uaEvent;
+		public EventHelper(UserEvent userEvent) {
+			this.userEvent = userEvent;
 		}
 
 		private static ICollection<EventTypeMetadata> eventTypes = null;
@@ -52,7 +52,7 @@ namespace Brarovo.UI.VideoSpyControl.Common {
 		}
 
 		public UserEvent Value {
-			get { return uaEvent; }
+			get { return userEvent; }
 		}
 
 		private string strDescription = null;
@@ -65,14 +65,14 @@ namespace Brarovo.UI.VideoSpyControl.Common {
 					return this.strDescription;
 				}
 
-				if (uaEvent != null) {
-					var eventMetadata = EventHelper.GetEventType(uaEvent);
+				if (userEvent != null) {
+					var eventMetadata = EventHelper.GetEventType(userEvent);
 					if (eventMetadata != null) {
 						this.strDescription = eventMetadata.Name;
 
 						// A repeated precheque event gets its own text in place of the type name.
-						if (uaEvent.EventType == "orderPrechequed") {
-							if (uaEvent.GetAttributeBoolean("repeated").GetValueOrDefault(false)) {
+						if (userEvent.EventType == "orderPrechequed") {
+							if (userEvent.GetAttributeBoolean("repeated").GetValueOrDefault(false)) {
 								this.strDescription = Properties.Resources.EventHelperPrecheqRepeated;
 							}
 						}
@@ -93,7 +93,7 @@ namespace Brarovo.UI.VideoSpyControl.Common {
 		/// Дата события.
 		/// </summary>
 		public DateTime EventDate {
-			get { return uaEvent.Date; }
+			get { return userEvent.Date; }
 		}
 
 		public String SearchString {
@@ -127,7 +127,7 @@ namespace Brarovo.UI.VideoSpyControl.Common {
 
 				// Events without a terminal attribute get an empty list; cameras are sorted by
 				// local name, and the result is cached on first access.
-				var terminal = uaEvent.GetAttributeEntity<Terminal>("terminal");
+				var terminal = userEvent.GetAttributeEntity<Terminal>("terminal");
 				var cameras = terminal == null
 					? new List<Camera>()
 					: EntityManager.INSTANCE.GetAllNotDeleted<Camera>()
