@@ -28,9 +28,9 @@ namespace Brarovo.UI.VideoSpyControl {
 		/// <param name="thisId">Id данного узла</param>
 		/// <param name="parentGuid">Id родительского узла</param>
 		/// <param name="groupType">Тип группы</param>
-		/// <param name="inMenu">Состояние чек бокса</param>
-		public EventTypeNode(Guid? thisId, Guid? parentGuid, EventGroupMetadata groupType, CheckState inMenu)
-			: base(thisId, parentGuid, inMenu, groupType.Name) {
+		/// <param name="checkState">Состояние чек бокса</param>
+		public EventTypeNode(Guid? thisId, Guid? parentGuid, EventGroupMetadata groupType, CheckState checkState)
+			: base(thisId, parentGuid, checkState, groupType.Name) {
 			// A group node has groupType set and eventType left null; IsGroupNode relies on this.
 			this.groupType = groupType;
 		}
@@ -40,9 +40,9 @@ namespace Brarovo.UI.VideoSpyControl {
 		/// </summary>
 		/// <param name="parentNode">Родительский узел</param>
 		/// <param name="eventType">Тип события</param>
-		/// <param name="inMenu">Состояние чек бокса</param>
-		public EventTypeNode(TreeNode parentNode, EventTypeMetadata eventType, CheckState inMenu)
-			: base(Guid.NewGuid(), parentNode.Id, inMenu, eventType.Name) {
+		/// <param name="checkState">Состояние чек бокса</param>
+		public EventTypeNode(TreeNode parentNode, EventTypeMetadata eventType, CheckState checkState)
+			: base(Guid.NewGuid(), parentNode.Id, checkState, eventType.Name) {
 			this.eventType = eventType;
 		}
 		
