@@ -13,7 +13,7 @@ namespace Brarovo.UI.VideoSpyControl {
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PresetEditor));
 			this.sbCancel = new DevExpress.XtraEditors.SimpleButton();
 			this.sbOk = new DevExpress.XtraEditors.SimpleButton();
-			this.labelLogin = new DevExpress.XtraEditors.LabelControl();
+			this.labelName = new DevExpress.XtraEditors.LabelControl();
 			this.checkBoxDefault = new System.Windows.Forms.CheckBox();
 			this.checkBoxFilters = new System.Windows.Forms.CheckBox();
 			this.checkBoxDate = new System.Windows.Forms.CheckBox();
@@ -21,7 +21,7 @@ namespace Brarovo.UI.VideoSpyControl {
 			this.comboBoxPeriod = new DevExpress.XtraEditors.ComboBoxEdit();
 			this.groupBoxTime = new System.Windows.Forms.GroupBox();
 			this.textTime = new Brarovo.Framework.UI.Common.BrarovoTextEdit();
-			this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+			this.labelMinutes = new DevExpress.XtraEditors.LabelControl();
 			this.textBoxName = new Brarovo.Framework.UI.Common.BrarovoTextEdit();
 			((System.ComponentModel.ISupportInitialize)(this.comboBoxPeriod.Properties)).BeginInit();
 			this.groupBoxTime.SuspendLayout();
@@ -37,8 +37,8 @@ namespace Brarovo.UI.VideoSpyControl {
 			this.sbOk.Name = "sbOk";
 			this.sbOk.Click += new System.EventHandler(this.sbOk_Click);
 
-			resources.ApplyResources(this.labelLogin, "labelLogin");
-			this.labelLogin.Name = "labelLogin";
+			resources.ApplyResources(this.labelName, "labelName");
+			this.labelName.Name = "labelName";
 
 			resources.ApplyResources(this.checkBoxDefault, "checkBoxDefault");
 			this.checkBoxDefault.Name = "checkBoxDefault";
@@ -66,7 +66,7 @@ namespace Brarovo.UI.VideoSpyControl {
 			this.comboBoxPeriod.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
 
 			this.groupBoxTime.Controls.Add(this.textTime);
-			this.groupBoxTime.Controls.Add(this.labelControl1);
+			this.groupBoxTime.Controls.Add(this.labelMinutes);
 			this.groupBoxTime.Controls.Add(this.comboBoxPeriod);
 			resources.ApplyResources(this.groupBoxTime, "groupBoxTime");
 			this.groupBoxTime.Name = "groupBoxTime";
@@ -95,8 +95,8 @@ namespace Brarovo.UI.VideoSpyControl {
 			this.textTime.Properties.SelectAllOnEnter = true;
 			this.textTime.SelectAllOnEnter = true;
 
-			resources.ApplyResources(this.labelControl1, "labelControl1");
-			this.labelControl1.Name = "labelControl1";
+			resources.ApplyResources(this.labelMinutes, "labelMinutes");
+			this.labelMinutes.Name = "labelMinutes";
 
 			this.textBoxName.AllowNegativNumber = true;
 			this.textBoxName.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
@@ -128,7 +128,7 @@ namespace Brarovo.UI.VideoSpyControl {
 			this.Controls.Add(this.checkBoxDate);
 			this.Controls.Add(this.checkBoxFilters);
 			this.Controls.Add(this.checkBoxDefault);
-			this.Controls.Add(this.labelLogin);
+			this.Controls.Add(this.labelName);
 			this.Controls.Add(this.sbCancel);
 			this.Controls.Add(this.sbOk);
 			this.MaximizeBox = false;
@@ -148,14 +148,14 @@ namespace Brarovo.UI.VideoSpyControl {
 
 		private DevExpress.XtraEditors.SimpleButton sbCancel;
 		private DevExpress.XtraEditors.SimpleButton sbOk;
-		private DevExpress.XtraEditors.LabelControl labelLogin;
+		private DevExpress.XtraEditors.LabelControl labelName;
 		private System.Windows.Forms.CheckBox checkBoxDefault;
 		private System.Windows.Forms.CheckBox checkBoxFilters;
 		private System.Windows.Forms.CheckBox checkBoxDate;
 		private System.Windows.Forms.CheckBox checkBoxEvents;
 		private DevExpress.XtraEditors.ComboBoxEdit comboBoxPeriod;
 		private System.Windows.Forms.GroupBox groupBoxTime;
-		private DevExpress.XtraEditors.LabelControl labelControl1;
+		private DevExpress.XtraEditors.LabelControl labelMinutes;
 		private Brarovo.Framework.UI.Common.BrarovoTextEdit textTime;
 		private Brarovo.Framework.UI.Common.BrarovoTextEdit textBoxName;
 	}
