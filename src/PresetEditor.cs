@@ -14,9 +14,7 @@ namespace Brarovo.UI.VideoSpyControl {
 				this.DatePeriod = datePeriod;
 				this.customName = customName ?? datePeriod.ToString();
 			}
-#pragma warning disable RCS1169 // Make field readonly.
 			private readonly String customName;
-#pragma warning restore RCS1169 // Make field readonly.
 
 			public EventsJournalPresetTimeFilter Filter { get; set; }
 			public DatePeriod DatePeriod { get; private set; }
@@ -200,7 +198,7 @@ namespace Brarovo.UI.VideoSpyControl {
 		/// </summary>
 		/// <param name="preset">Пресет.</param>
 		/// <returns>Период дат.</returns>
-		public static DatePeriod GetDatePeriod(Data.EventsJournalPreset preset) {
+		public static DatePeriod GetDatePeriod(EventsJournalPreset preset) {
 			// Returns null both when no period is set and when the filter has no matching table
 			// entry.
 			if (preset.PeriodFilter == null) {

@@ -15,7 +15,7 @@ namespace Brarovo.UI.VideoSpyControl.Common {
 
 		private readonly UserEvent userEvent;
 		private readonly Dictionary<string, object> fieldValues = new Dictionary<string, object>();
-		private List<Data.Camera> boundedCameras;
+		private List<Camera> boundedCameras;
 
 		public EventHelper(UserEvent userEvent) {
 			this.userEvent = userEvent;
