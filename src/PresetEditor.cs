@@ -82,7 +82,7 @@ namespace Brarovo.UI.VideoSpyControl {
 
 				// Only offset-based filters use the minutes field; for other periods it stays as
 				// the designer left it.
-				if (preset.PeriodFilter.Offest) {
+				if (preset.PeriodFilter.Offset) {
 					textTime.Enabled = true;
 					textTime.Text = preset.PeriodFilterOffset.GetValueOrDefault().ToString();
 				}
@@ -164,7 +164,7 @@ namespace Brarovo.UI.VideoSpyControl {
 					preset.PeriodFilter = timeFilterWrapper.Filter;
 
 					// CheckPreset has made sure that textTime holds a whole number.
-					if (preset.PeriodFilter.Offest) {
+					if (preset.PeriodFilter.Offset) {
 						preset.PeriodFilterOffset = Convert.ToInt32(textTime.Text);
 					}
 				}
@@ -190,7 +190,7 @@ namespace Brarovo.UI.VideoSpyControl {
 
 		private void comboBoxPeriod_SelectedValueChanged(object sender, EventArgs e) {
 			var timeFilterWrapper = comboBoxPeriod.EditValue as TimeFilterWrapper;
-			textTime.Enabled = timeFilterWrapper != null && timeFilterWrapper.Filter.Offest;
+			textTime.Enabled = timeFilterWrapper != null && timeFilterWrapper.Filter.Offset;
 		}
 
 		/// <summary>

@@ -39,7 +39,7 @@ namespace Brarovo.Data {
 		public EventsJournalPresetTimeFilter PeriodFilter { get; set; }
 
 		/// <summary>
-		/// Minutes before the current time, for a filter with Offest.
+		/// Minutes before the current time, for a filter with Offset.
 		/// </summary>
 		public int? PeriodFilterOffset { get; set; }
 
@@ -59,15 +59,15 @@ namespace Brarovo.Data {
 
 		private readonly String name;
 
-		private EventsJournalPresetTimeFilter(String name, bool offest) {
+		private EventsJournalPresetTimeFilter(String name, bool offset) {
 			this.name = name;
-			this.Offest = offest;
+			this.Offset = offset;
 		}
 
 		/// <summary>
 		/// The period is counted back from the current time by PeriodFilterOffset minutes.
 		/// </summary>
-		public bool Offest { get; private set; }
+		public bool Offset { get; private set; }
 
 		public override string ToString() {
 			return this.name;
